@@ -43,6 +43,20 @@ namespace Tests
         }
 
         [Fact]
+        public void Files_RunsTwiceAndLeavesOnlyEmptyFolder3()
+        {
+            string dir = NewWorkDir("zalvevia.1");
+            Run("001_Files.dll", dir);
+            Run("001_Files.dll", dir);
+
+            Assert.Equal(new[] { Path.Combine(dir, "3") }, Directory.GetDirectories(dir));
+            Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(dir, "3")));
+            Assert.Equal(new[] { Path.Combine(dir, "zalvevia.1") }, Directory.GetFiles(dir));
+            Assert.Equal(new DateTime(2005, 12, 6), File.GetCreationTime(Path.Combine(dir, "zalvevia.1")));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void Gzip_RestoresDocumentAndReplacesOldCopy()
         {
             string dir = NewWorkDir("1.doc");

@@ -16,17 +16,17 @@ namespace Files {
         static void Stream_Demo() {
             byte[] data = new byte[] { 1, 36, 0, 0, 0, 255, 0, 0, 0, 0 };
 
-            FileStream f0 = File.Create("tmp\\zalvevia1.bin");
+            FileStream f0 = File.Create("tmp/zalvevia1.bin");
             f0.Write(data, 0, data.Length);
             f0.Close();
-            f0 = File.Open("tmp\\zalvevia1.bin", FileMode.Open);
+            f0 = File.Open("tmp/zalvevia1.bin", FileMode.Open);
             byte[] fileContent = new byte[f0.Length];
             f0.Read(fileContent, 0, (int)f0.Length);
             f0.Close();
 
             // OpenOrCreate does not truncate here either. The loop writes 11 four-byte ints, 44
             // bytes, over any older content.
-            FileStream f1 = File.Open("tmp\\zalvevia2.bin", FileMode.OpenOrCreate);
+            FileStream f1 = File.Open("tmp/zalvevia2.bin", FileMode.OpenOrCreate);
             BinaryWriter bw = new BinaryWriter(f1);
             for (int i = 0; i < 11; i++)
                 bw.Write(i);
@@ -34,7 +34,7 @@ namespace Files {
             bw.Close();
             f1.Close();
 
-            FileStream f2 = File.Open("tmp\\zalvevia2.bin", FileMode.Open);
+            FileStream f2 = File.Open("tmp/zalvevia2.bin", FileMode.Open);
             BinaryReader br = new BinaryReader(f2);
             for (int i = 0; i < 11; i++) {
                 int n = br.ReadInt32();
@@ -44,7 +44,7 @@ namespace Files {
 
             // OpenOrCreate does not truncate. If an older, longer file exists, its trailing bytes
             // survive after the new text.
-            FileStream fs_w = new FileStream("tmp\\zalvevia1.txt", FileMode.OpenOrCreate);
+            FileStream fs_w = new FileStream("tmp/zalvevia1.txt", FileMode.OpenOrCreate);
             string s = "*** The next test of filestream  Перевірка запису тексту";
             byte[] w1 = new UTF8Encoding(true).GetBytes(s);
             byte[] w2 = new UTF8Encoding(true).GetBytes("+++++++++++++");
@@ -55,7 +55,7 @@ namespace Files {
             fs_w.Write(w2, 0, 3);
             fs_w.Close();
 
-            FileStream fs_r = new FileStream("tmp\\zalvevia1.txt", FileMode.Open);
+            FileStream fs_r = new FileStream("tmp/zalvevia1.txt", FileMode.Open);
             byte[] fileContentBts = new byte[fs_r.Length];
             fs_r.Read(fileContentBts, 0, (int)fs_r.Length);
             System.Text.Decoder d = Encoding.UTF8.GetDecoder();
@@ -67,7 +67,7 @@ namespace Files {
             string ucs2Str = new string(ucs2Chars);
             fs_r.Close();
 
-            StreamWriter sw = new StreamWriter("tmp\\zalvevia2.txt", false, Encoding.UTF8);
+            StreamWriter sw = new StreamWriter("tmp/zalvevia2.txt", false, Encoding.UTF8);
             int a1 = 1030;
             double a2 = 123.456;
             sw.Write(a1);
@@ -77,14 +77,14 @@ namespace Files {
             sw.Write(" test of string (Приклад рядка)\n");
             sw.Close();
 
-            StreamReader sr = new StreamReader("tmp\\zalvevia2.txt", Encoding.UTF8);
+            StreamReader sr = new StreamReader("tmp/zalvevia2.txt", Encoding.UTF8);
             string var_string = sr.ReadLine();
             var_string = sr.ReadLine();
             var_string = sr.ReadLine();
             sr.Close();
 
             var ecs = Encoding.GetEncodings();
-            using(StreamWriter outputFile = new StreamWriter("tmp\\zalvevia3.txt")) {
+            using(StreamWriter outputFile = new StreamWriter("tmp/zalvevia3.txt")) {
                 outputFile.Write("This is the ");
                 outputFile.WriteLine("header for the file.");
                 outputFile.WriteLine("-------------------");
@@ -96,21 +96,21 @@ namespace Files {
         static void FileAndDir_Demo() {
             // Copy, Move, Delete
 
-            if (File.Exists("tmp\\zalvevia1.0")) File.Delete("tmp\\zalvevia1.0");
+            if (File.Exists("tmp/zalvevia1.0")) File.Delete("tmp/zalvevia1.0");
             // Copy without overwrite throws if the target exists, which is why the target is
             // deleted first.
-            File.Copy("tmp\\zalvevia1.bin", "tmp\\zalvevia1.0");
-            File.Delete("tmp\\zalvevia1.bin");
+            File.Copy("tmp/zalvevia1.bin", "tmp/zalvevia1.0");
+            File.Delete("tmp/zalvevia1.bin");
 
-            if (File.Exists("tmp\\zalvevia2.0")) File.Delete("tmp\\zalvevia2.0");
+            if (File.Exists("tmp/zalvevia2.0")) File.Delete("tmp/zalvevia2.0");
             // Move throws if the destination exists, so the stale copy is removed above.
-            File.Move("tmp\\zalvevia2.bin", "tmp\\zalvevia2.0");
+            File.Move("tmp/zalvevia2.bin", "tmp/zalvevia2.0");
 
             // Directory info
             string curDir       = Directory.GetCurrentDirectory();
-            string[] filesInDir = Directory.GetFiles("C://");
-            string[] subDirs    = Directory.GetDirectories("C://");
-            string[] entris     = Directory.GetFileSystemEntries("C://");
+            string[] filesInDir = Directory.GetFiles(Path.GetPathRoot(curDir));
+            string[] subDirs    = Directory.GetDirectories(Path.GetPathRoot(curDir));
+            string[] entris     = Directory.GetFileSystemEntries(Path.GetPathRoot(curDir));
 
 
             // Create directory
