@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
     // Each test starts a built program as its user does, in a fresh working directory that holds
-    // the data file the program ships.
+    // any data file the program ships.
     public class ProgramTests
     {
         static string NewWorkDir(params string[] shipped)
@@ -45,7 +45,7 @@ namespace Tests
         [Fact]
         public void Files_RunsTwiceAndLeavesOnlyEmptyFolder3()
         {
-            string dir = NewWorkDir("zalvevia.1");
+            string dir = NewWorkDir();
             Run("001_Files.dll", dir);
             Run("001_Files.dll", dir);
 

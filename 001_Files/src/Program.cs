@@ -7,6 +7,8 @@ namespace Files {
         static void Main(string[] args) {
             if (! Directory.Exists("tmp")) 
                 Directory.CreateDirectory("tmp");
+            if (! File.Exists("zalvevia.1"))
+                File.Create("zalvevia.1").Close();
 
             Stream_Demo();
             FileAndDir_Demo();
@@ -136,8 +138,7 @@ namespace Files {
             // GetTempFileName creates a zero-byte file on disk, not just a name.
             dirName = Path.GetTempFileName();
 
-            // "zalvevia.1" must already exist in the working directory, or these calls throw
-            // FileNotFoundException.
+            // "zalvevia.1" is created by Main when the working directory lacks it.
             File.SetCreationTime("zalvevia.1", new DateTime(2005, 12, 6));
             File.SetAttributes("zalvevia.1", FileAttributes.Hidden);
             File.SetAttributes("zalvevia.1", FileAttributes.System);
