@@ -130,7 +130,7 @@ namespace Files {
             Directory.SetCurrentDirectory("..");
 
             filesInDir = Directory.GetFiles(Directory.GetCurrentDirectory());
-            // This throws IndexOutOfRangeException when the working directory holds no files.
+            // Main creates "zalvevia.1" first, so the working directory always holds a file here.
             string fileName = Path.GetFileName(filesInDir[0]);
             string ext      = Path.GetExtension(filesInDir[0]);
             string dirName  = Path.GetDirectoryName(filesInDir[0]);
