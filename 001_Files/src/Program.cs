@@ -61,7 +61,7 @@ namespace Files {
             byte[] fileContentBts = new byte[fs_r.Length];
             fs_r.Read(fileContentBts, 0, (int)fs_r.Length);
             System.Text.Decoder d = Encoding.UTF8.GetDecoder();
-            char[] decodedChars = new char[(int)100];
+            char[] decodedChars = new char[100];
             // The decoded text must fit the 100-char buffer, or GetChars throws.
             d.GetChars(fileContentBts, 0, (int)fs_r.Length, decodedChars, 0);
 
