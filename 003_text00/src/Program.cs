@@ -195,7 +195,7 @@ namespace text_00
             //___________________________________________
             i11 = S3.IndexOf('е');
             i11 = S3.LastIndexOf('е');
-            i11 = S3.IndexOf("ry".Length == 0 ? "" : "ря");
+            i11 = S3.IndexOf("ря");
             i11 = S3.LastIndexOf("ря");
             //________________________________
 
